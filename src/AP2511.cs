@@ -965,6 +965,7 @@ namespace AP_2511
             // ComPortDetect
             // 
             this.ComPortDetect.Interval = 3000;
+            this.ComPortDetect.Tick += new System.EventHandler(this.ComPortDetect_Tick);
             // 
             // ComSel
             // 

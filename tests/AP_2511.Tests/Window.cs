@@ -1,4 +1,5 @@
 using System;
+using System.Drawing;
 using System.Reflection;
 using System.Threading;
 using System.Timers;
@@ -23,6 +24,27 @@ namespace AP_2511.Tests
         {
             Form.Show();
             Pump(100);
+        }
+
+        /// <summary>
+        /// Chooses the port in ComSel, as a person would; a status poll still running is let end
+        /// first, since the choice is dropped while the port is busy.
+        /// </summary>
+        public void Choose(string port)
+        {
+            StatusTimer.Stop();
+            WaitFor(() => !Form.Isbusy);
+            ComboBox ports = Find<ComboBox>("ComSel");
+            ports.SelectedIndex = -1;
+            ports.SelectedItem = port;
+        }
+
+        /// <summary>
+        /// Whether the button is drawn with a selected (*_sel) image.
+        /// </summary>
+        public bool Selected(string button)
+        {
+            return ((Bitmap)Find<Button>(button).BackgroundImage).GetPixel(0, 0).ToArgb() == Color.FromArgb(0, 160, 0).ToArgb();
         }
 
         public T Find<T>(string name) where T : Control
@@ -51,10 +73,14 @@ namespace AP_2511.Tests
             Application.DoEvents();
         }
 
+        static System.Timers.Timer StatusTimer
+        {
+            get { return (System.Timers.Timer)typeof(AP2511).GetField("timer", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null); }
+        }
+
         public void Dispose()
         {
-            var timer = (System.Timers.Timer)typeof(AP2511).GetField("timer", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
-            timer.Elapsed -= (ElapsedEventHandler)Delegate.CreateDelegate(typeof(ElapsedEventHandler), Form, "Status_Update");
+            StatusTimer.Elapsed -= (ElapsedEventHandler)Delegate.CreateDelegate(typeof(ElapsedEventHandler), Form, "Status_Update");
             WaitFor(() => !Form.Isbusy);
             Form.Close();
             Form.Dispose();

@@ -21,12 +21,15 @@ namespace AP_2511.Tests
         [Fact]
         public void Firmware_update_with_no_file_sends_nothing_and_says_so()
         {
+            using (var device = new StandIn())
             using (var window = new Window())
             {
+                window.Choose(device.Port);
                 window.Find<Button>("FW_update").PerformClick();
                 Form update = window.Form.OwnedForms.Single();
                 ((Button)update.Controls.Find("BN_Update", true)[0]).PerformClick();
                 Assert.Equal("Choose a firmware file first.", update.Controls.Find("Result", true)[0].Text);
+                Assert.False(device.Got("AA BB 08", 1000));
             }
         }
     }

@@ -1,0 +1,94 @@
+using System.IO;
+using System.IO.Ports;
+using System.Linq;
+using System.Windows.Forms;
+using ConnectorTool;
+using Xunit;
+
+namespace AP_2511.Tests
+{
+    /// <summary>
+    /// The rules and error paths the jobs rest on.
+    /// </summary>
+    public class RuleTests
+    {
+        [Fact]
+        public void Volume_stops_at_0_and_at_40()
+        {
+            using (var device = new StandIn())
+            using (var window = new Window())
+            {
+                device.Panel("04 40");
+                window.Choose(device.Port);
+                window.Find<Button>("BN_up").PerformClick();
+                Assert.True(device.Got("AA BB 04 28"));
+                Assert.Equal("40", window.Find<Label>("volume_label").Text);
+
+                device.Panel("04 0");
+                window.Choose(device.Port);
+                window.Find<Button>("BN_down").PerformClick();
+                Assert.True(device.Got("AA BB 04 00"));
+                Assert.Equal(0, window.Find<ProgressBar>("Volume").Value);
+                Assert.Equal("0", window.Find<Label>("volume_label").Text);
+            }
+        }
+
+        [Fact]
+        public void A_port_with_no_device_shows_NA_and_hides_the_indicator()
+        {
+            using (var cable = new StandIn(answering: false))
+            using (var window = new Window())
+            {
+                window.Choose(cable.Port);
+                Assert.Equal(" N/A ", window.Find<Label>("FW_Version").Text);
+                Assert.False(window.Find<PictureBox>("RS232_Detector").Visible);
+            }
+        }
+
+        [Fact]
+        public void An_all_zero_status_clears_every_button()
+        {
+            using (var device = new StandIn())
+            using (var window = new Window())
+            {
+                window.Choose(device.Port);
+                Assert.True(window.Selected("BN_input1"));
+                foreach (string line in new[] { "01 0", "02 0", "03 0", "04 0" })
+                {
+                    device.Panel(line);
+                }
+                window.Choose(device.Port);
+                string[] buttons = { "BN_input1", "BN_input2", "BN_input3", "BN_input4", "Mute", "Unmute", "BN_SL", "BN_SR", "Stereo" };
+                Assert.DoesNotContain(buttons, button => window.Selected(button));
+                Assert.Equal("0", window.Find<Label>("volume_label").Text);
+            }
+        }
+
+        [Fact]
+        public void OpenPort_on_a_missing_port_returns_false()
+        {
+            var port = new SerialConnector();
+            port.SetSerialItem(new SerialPort());
+            port.PortName = "/dev/ttyUSB89";
+            Assert.False(port.OpenPort(115200));
+        }
+
+        [Fact]
+        public void A_firmware_update_the_device_never_answers_says_so()
+        {
+            string file = Path.GetTempFileName();
+            File.WriteAllBytes(file, new byte[] { 1, 2, 3 });
+            using (var cable = new StandIn(answering: false))
+            using (var window = new Window())
+            {
+                window.Choose(cable.Port);
+                window.Find<Button>("FW_update").PerformClick();
+                Form update = window.Form.OwnedForms.Single();
+                update.Controls.Find("FilePath", true)[0].Text = file;
+                ((Button)update.Controls.Find("BN_Update", true)[0]).PerformClick();
+                Assert.Equal("The device did not answer.", update.Controls.Find("Result", true)[0].Text);
+            }
+            File.Delete(file);
+        }
+    }
+}
