@@ -161,11 +161,8 @@ namespace AP_2511.Tests
             using (var window = new Window())
             {
                 window.Choose(device.Port);
-                window.Find<Button>("FW_update").PerformClick();
-                Form update = window.Form.OwnedForms.Single();
+                Form update = window.UpdateFirmware(file);
                 Assert.Equal("Firmware: 2024/ 3/ 15", update.Controls.Find("FW_Version", true)[0].Text);
-                update.Controls.Find("FilePath", true)[0].Text = file;
-                ((Button)update.Controls.Find("BN_Update", true)[0]).PerformClick();
                 Assert.True(device.Got("AA BB 08 + image of 3000 bytes taken"));
                 Assert.Equal("Firmware updated: the device took 3000 bytes.", update.Controls.Find("Result", true)[0].Text);
             }

@@ -1,6 +1,5 @@
 using System.IO;
 using System.IO.Ports;
-using System.Linq;
 using System.Windows.Forms;
 using ConnectorTool;
 using Xunit;
@@ -82,10 +81,7 @@ namespace AP_2511.Tests
             using (var window = new Window())
             {
                 window.Choose(cable.Port);
-                window.Find<Button>("FW_update").PerformClick();
-                Form update = window.Form.OwnedForms.Single();
-                update.Controls.Find("FilePath", true)[0].Text = file;
-                ((Button)update.Controls.Find("BN_Update", true)[0]).PerformClick();
+                Form update = window.UpdateFirmware(file);
                 Assert.Equal("The device did not answer.", update.Controls.Find("Result", true)[0].Text);
             }
             File.Delete(file);

@@ -1,5 +1,6 @@
 using System;
 using System.Drawing;
+using System.Linq;
 using System.Reflection;
 using System.Threading;
 using System.Timers;
@@ -45,6 +46,19 @@ namespace AP_2511.Tests
         public bool Selected(string button)
         {
             return ((Bitmap)Find<Button>(button).BackgroundImage).GetPixel(0, 0).ToArgb() == Color.FromArgb(0, 160, 0).ToArgb();
+        }
+
+        /// <summary>
+        /// Opens the firmware update window with FW_update, enters the file path and presses
+        /// Update; returns that window.
+        /// </summary>
+        public Form UpdateFirmware(string file)
+        {
+            Find<Button>("FW_update").PerformClick();
+            Form update = Form.OwnedForms.Single();
+            update.Controls.Find("FilePath", true)[0].Text = file;
+            ((Button)update.Controls.Find("BN_Update", true)[0]).PerformClick();
+            return update;
         }
 
         public T Find<T>(string name) where T : Control

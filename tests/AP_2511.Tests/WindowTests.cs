@@ -25,9 +25,7 @@ namespace AP_2511.Tests
             using (var window = new Window())
             {
                 window.Choose(device.Port);
-                window.Find<Button>("FW_update").PerformClick();
-                Form update = window.Form.OwnedForms.Single();
-                ((Button)update.Controls.Find("BN_Update", true)[0]).PerformClick();
+                Form update = window.UpdateFirmware("");
                 Assert.Equal("Choose a firmware file first.", update.Controls.Find("Result", true)[0].Text);
                 Assert.False(device.Got("AA BB 08", 1000));
             }
