@@ -109,9 +109,9 @@ namespace AP_2511
             m_Port = new SerialConnector();
             m_Port.SetSerialItem(MyserialPort);
 
-            // The status timer fires on a thread-pool thread and updates controls directly, which
-            // works only with this check turned off.
-            Control.CheckForIllegalCrossThreadCalls = false; //Cross-thread operation not valid: Control 'Ctrl' accessed from a thread other than the thread it was created on.
+            // The status timer raises Elapsed on this form's thread, so the poll draws the controls
+            // there and never while a button handler runs.
+            timer.SynchronizingObject = this;
 
             volume_label.Parent = Panel;
             FW_Version.Parent = Panel;
@@ -313,26 +313,34 @@ namespace AP_2511
             byte[] treditional_cmd = new byte[4] { 0xAA, 0xBB, 0, 0 };
             Write_Command = treditional_cmd;
             Isbusy = true;
-            if (m_Port.OpenPort(115200))
+            try
             {
-                m_Port.ClearReadBuf();
-                Write_Command[2] = data1;
-                Write_Command[3] = data2;
-                m_Port.SendData(Write_Command, 0, 4);
-                // The buttons are redrawn from the command itself, not from a device reply; the
-                // next status poll corrects them if the device disagrees.
-                Ctrl_Btn_Image(data1, data2);
+                if (m_Port.OpenPort(115200))
+                {
+                    m_Port.ClearReadBuf();
+                    Write_Command[2] = data1;
+                    Write_Command[3] = data2;
+                    m_Port.SendData(Write_Command, 0, 4);
+                    // The buttons are redrawn from the command itself, not from a device reply; the
+                    // next status poll corrects them if the device disagrees.
+                    Ctrl_Btn_Image(data1, data2);
 
-                System.Threading.Thread.Sleep(20);
-                Isbusy = false;
-                bUpdateIcon = true;
-                return true;
+                    System.Threading.Thread.Sleep(20);
+                    Isbusy = false;
+                    bUpdateIcon = true;
+                    return true;
+                }
+                else
+                {
+                    Isbusy = false;
+                    bUpdateIcon = true;
+                    return false;
+                }
             }
-            else
+            finally
             {
+                // A write that throws, such as on a pulled cable, still frees the port.
                 Isbusy = false;
-                bUpdateIcon = true;
-                return false;
             }
         }
 
@@ -439,7 +447,7 @@ namespace AP_2511
             if (m_Port.OpenPort(115200))
             {
                 m_Port.ClearReadBuf();
-                m_Port.SendData(Sampler_Cmd, 0, Sampler_Cmd[0]);
+                m_Port.SendData(Sampler_Cmd, 0, Sampler_Cmd.Length);
                 for (int i = 0; i < 10; i++)
                 {
                     if (m_Port.GetReadBufferNum >= 10) { break; }
@@ -865,41 +873,48 @@ namespace AP_2511
             if(!bUpdateIcon) {  timer.Start(); bUpdateIcon = true; return; }
             bEnd = false;
             Isbusy = true;
-            byte[] Sampler_Cmd = new byte[3] { 0xAA, 0xBB, 0x06 };
-            byte[] Sampler_Feedback = new byte[4];
-            //對象方法提供的臨時緩衝區，支持同時讀取，必須先清空。
-            m_Port.ClearReadBuf();
-            // Status frame 0xAA 0xBB 0x06 returns four bytes: input, mute, channel mode, volume.
-            if (SendCommand(Sampler_Cmd, ref Sampler_Feedback, 4, 10))
+            try
             {
-                if (bUpdateIcon == false)
+                byte[] Sampler_Cmd = new byte[3] { 0xAA, 0xBB, 0x06 };
+                byte[] Sampler_Feedback = new byte[4];
+                //對象方法提供的臨時緩衝區，支持同時讀取，必須先清空。
+                m_Port.ClearReadBuf();
+                // Status frame 0xAA 0xBB 0x06 returns four bytes: input, mute, channel mode, volume.
+                if (SendCommand(Sampler_Cmd, ref Sampler_Feedback, 4, 10))
                 {
-                    m_Port.ClearReadBuf();
-                    // Waits 2 s, restarts the timer and re-arms bUpdateIcon without drawing icons.
-                    Thread.Sleep(2000);
-                    timer.Enabled = false;
-                    timer.Enabled = true;
-                    timer.Start();
-                    bUpdateIcon = true;
-                    Isbusy = false;
-                    return;
-                } 
-                if (bUpdateIcon == true)
-                {
-                    RS232_Detector.Visible = true;
-                    Ctrl_Btn_Image(0x01, Sampler_Feedback[0]);
-                    Ctrl_Btn_Image(0x02, Sampler_Feedback[1]);
-                    Ctrl_Btn_Image(0x03, Sampler_Feedback[2]);
-                    // The volume byte has to lie within the ProgressBar range 0 to 40, or setting
-                    // Value throws.
-                    Volume.Value = (int)Sampler_Feedback[3];
-                    volume_label.Text = Convert.ToString(Volume.Value);
+                    if (bUpdateIcon == false)
+                    {
+                        m_Port.ClearReadBuf();
+                        // Waits 2 s, restarts the timer and re-arms bUpdateIcon without drawing icons.
+                        Thread.Sleep(2000);
+                        timer.Enabled = false;
+                        timer.Enabled = true;
+                        timer.Start();
+                        bUpdateIcon = true;
+                        Isbusy = false;
+                        return;
+                    } 
+                    if (bUpdateIcon == true)
+                    {
+                        RS232_Detector.Visible = true;
+                        Ctrl_Btn_Image(0x01, Sampler_Feedback[0]);
+                        Ctrl_Btn_Image(0x02, Sampler_Feedback[1]);
+                        Ctrl_Btn_Image(0x03, Sampler_Feedback[2]);
+                        // The volume byte has to lie within the ProgressBar range 0 to 40, or setting
+                        // Value throws.
+                        Volume.Value = (int)Sampler_Feedback[3];
+                        volume_label.Text = Convert.ToString(Volume.Value);
+                    }
                 }
+                timer.Start();
             }
-            // bEnd marks the poll as finished, which releases a write waiting in CMD_Write_Task.
-            bEnd = true;
-            timer.Start();
-            Isbusy = false;
+            finally
+            {
+                // bEnd marks the poll as finished, which releases a write waiting in
+                // CMD_Write_Task, also when the poll throws.
+                bEnd = true;
+                Isbusy = false;
+            }
         }
 
         public void WaitOver()

@@ -2,6 +2,7 @@ using System;
 using System.IO;
 using System.IO.Ports;
 using System.Linq;
+using System.Threading;
 using System.Windows.Forms;
 using Xunit;
 
@@ -145,10 +146,14 @@ namespace AP_2511.Tests
             using (var window = new Window())
             {
                 window.Choose(device.Port);
+                int drawnOn = 0;
+                window.Find<Label>("volume_label").TextChanged += (sender, e) => drawnOn = Thread.CurrentThread.ManagedThreadId;
                 device.Panel("01 4");
                 device.Panel("04 12");
                 Assert.True(Window.WaitFor(() => window.Selected("BN_input4") && window.Find<Label>("volume_label").Text == "12"));
                 Assert.Equal(12, window.Find<ProgressBar>("Volume").Value);
+                // The poll draws on the window's own thread, never beside a button handler.
+                Assert.Equal(Thread.CurrentThread.ManagedThreadId, drawnOn);
             }
         }
 

@@ -64,6 +64,42 @@ namespace AP_2511.Tests
         }
 
         [Fact]
+        public void A_status_poll_that_throws_leaves_the_buttons_working()
+        {
+            using (var device = new StandIn())
+            using (var window = new Window())
+            {
+                window.Choose(device.Port);
+                // A volume past the bar's 40 makes the poll throw.
+                device.Panel("04 41");
+                Assert.True(device.Got("AA BB 06 | input 1 mute 0 mode 2 volume 41"));
+                Assert.True(Window.WaitFor(() => !window.Form.Isbusy, 2000));
+                window.Find<Button>("BN_input2").PerformClick();
+                Assert.True(device.Got("AA BB 01 02"));
+            }
+        }
+
+        [Fact]
+        public void A_write_on_a_pulled_cable_leaves_the_port_free_to_choose_again()
+        {
+            using (var device = new StandIn())
+            using (var window = new Window())
+            {
+                using (var pulled = new StandIn())
+                {
+                    Assert.True(Window.WaitFor(() => window.Find<ComboBox>("ComSel").Items.Contains(pulled.Port), 8000));
+                    window.Choose(pulled.Port);
+                }
+                // The pulled port hangs up a moment later; the port watch does not run meanwhile.
+                System.Threading.Thread.Sleep(500);
+                Assert.ThrowsAny<IOException>(() => window.Find<Button>("BN_input2").PerformClick());
+                device.Panel("04 17");
+                window.Choose(device.Port);
+                Assert.Equal("17", window.Find<Label>("volume_label").Text);
+            }
+        }
+
+        [Fact]
         public void OpenPort_on_a_missing_port_returns_false()
         {
             var port = new SerialConnector();
