@@ -308,10 +308,8 @@ namespace AP_2511
             // Gives the device 200 ms to finish the previous exchange before the next frame goes
             // out.
             System.Threading.Thread.Sleep(200);
-            byte[] Write_Command;
             // Write frames are always four bytes: 0xAA 0xBB, opcode, value.
-            byte[] treditional_cmd = new byte[4] { 0xAA, 0xBB, 0, 0 };
-            Write_Command = treditional_cmd;
+            byte[] Write_Command = new byte[4] { 0xAA, 0xBB, 0, 0 };
             Isbusy = true;
             try
             {
@@ -697,7 +695,7 @@ namespace AP_2511
                 m_Port.ReadData(Get_Feedback, 0, 3);
                 // A zero in any of the three bytes, including bytes left unset when fewer than
                 // three arrive, counts as no device.
-                if (Convert.ToInt32(Get_Feedback[0]) == 0 || Convert.ToInt32(Get_Feedback[1]) == 0 || Convert.ToInt32(Get_Feedback[2]) == 0)
+                if (Get_Feedback[0] == 0 || Get_Feedback[1] == 0 || Get_Feedback[2] == 0)
                 {
                     FW_Version.Text = " N/A ";
                     AP2511_info.FirmwareVersion = " N/A ";
@@ -710,7 +708,7 @@ namespace AP_2511
                     // The three reply bytes are year-within-century, month and day, e.g. 24, 3, 15
                     // gives "2024/ 3/ 15". A zero in any byte is shown as " N/A " and hides the
                     // RS-232 indicator.
-                    FW_Version.Text = "20" + Convert.ToString(Convert.ToInt32(Get_Feedback[0])) + "/ " + Convert.ToString(Convert.ToInt32(Get_Feedback[1])) + "/ " + Convert.ToString(Convert.ToInt32(Get_Feedback[2]));
+                    FW_Version.Text = "20" + Convert.ToString(Get_Feedback[0]) + "/ " + Convert.ToString(Get_Feedback[1]) + "/ " + Convert.ToString(Get_Feedback[2]);
                     AP2511_info.FirmwareVersion = FW_Version.Text;
                     RS232_Connect_Flag = true;
                     RS232_Detector.Visible = true;
@@ -773,7 +771,7 @@ namespace AP_2511
                     Ctrl_Btn_Image(0x01, Sampler_Feedback[0]);
                     Ctrl_Btn_Image(0x02, Sampler_Feedback[1]);
                     Ctrl_Btn_Image(0x03, Sampler_Feedback[2]);
-                    Volume.Value = (int)Sampler_Feedback[3];
+                    Volume.Value = Sampler_Feedback[3];
                     volume_label.Text = Convert.ToString(Volume.Value);
                     RS232_Detector.Visible = true;
                 }
@@ -782,7 +780,7 @@ namespace AP_2511
                 if (Sampler_Feedback[0] == 0 && Sampler_Feedback[1] == 0 && Sampler_Feedback[2] == 0 && Sampler_Feedback[3] == 0)
                 {
                     Ctrl_Btn_Image(0x00, 0x00);
-                    Volume.Value = (int)Sampler_Feedback[3];
+                    Volume.Value = Sampler_Feedback[3];
                     volume_label.Text = Convert.ToString(Volume.Value);
                 }
             }
@@ -796,57 +794,54 @@ namespace AP_2511
         /// </summary>
         private void Ctrl_Btn_Image(byte data1, byte data2)
         {
-            int data_1 = Convert.ToInt32(data1);
-            int data_2 = Convert.ToInt32(data2);
-
             // data1 picks the group: 1 input (1 to 4), 2 mute (0 unmute, 1 mute), 3 channel mode
             // (0 left, 1 right, 2 stereo), 0 clears all. An unknown data2 leaves the whole group
             // unselected.
-            if (data_1 == 1) //AP-2511 START
+            if (data1 == 1) //AP-2511 START
             {
                 BN_input1.BackgroundImage = global::AP_2511.Properties.Resources.input1;
                 BN_input2.BackgroundImage = global::AP_2511.Properties.Resources.input2;
                 BN_input3.BackgroundImage = global::AP_2511.Properties.Resources.input3;
                 BN_input4.BackgroundImage = global::AP_2511.Properties.Resources.input4;
 
-                if (data_2 == 1)
+                if (data2 == 1)
                     BN_input1.BackgroundImage = global::AP_2511.Properties.Resources.input1_sel;
-                else if (data_2 == 2) 
+                else if (data2 == 2) 
                     BN_input2.BackgroundImage = global::AP_2511.Properties.Resources.input2_sel;
-                else if (data_2 == 3) 
+                else if (data2 == 3) 
                     BN_input3.BackgroundImage = global::AP_2511.Properties.Resources.input3_sel;
-                else if (data_2 == 4) 
+                else if (data2 == 4) 
                     BN_input4.BackgroundImage = global::AP_2511.Properties.Resources.input4_sel;
 
                 return;
             }
-            else if (data_1 == 2)
+            else if (data1 == 2)
             {
                 Unmute.BackgroundImage = global::AP_2511.Properties.Resources.Unmute;
                 Mute.BackgroundImage = global::AP_2511.Properties.Resources.Mute;
 
-                if (data_2 == 0)
+                if (data2 == 0)
                     Unmute.BackgroundImage = global::AP_2511.Properties.Resources.unmute_sel;
-                else if (data_2 == 1) 
+                else if (data2 == 1) 
                     Mute.BackgroundImage = global::AP_2511.Properties.Resources.mute_sel;
 
                 return;
             }
-            else if (data_1 == 3)
+            else if (data1 == 3)
             {
                 BN_SL.BackgroundImage = global::AP_2511.Properties.Resources.Solo_Left;
                 BN_SR.BackgroundImage = global::AP_2511.Properties.Resources.Solo_Right;
                 Stereo.BackgroundImage = global::AP_2511.Properties.Resources.Stereo;
-                if (data_2 == 0)
+                if (data2 == 0)
                     BN_SL.BackgroundImage = global::AP_2511.Properties.Resources.solo_left_sel;
-                else if (data_2 == 1) 
+                else if (data2 == 1) 
                     BN_SR.BackgroundImage = global::AP_2511.Properties.Resources.solo_right_sel;
-                else if (data_2 == 2) 
+                else if (data2 == 2) 
                     Stereo.BackgroundImage = global::AP_2511.Properties.Resources.stereo_sel;
 
                 return;
             }
-            else if (data_1 == 0)
+            else if (data1 == 0)
             {
                 BN_input1.BackgroundImage = global::AP_2511.Properties.Resources.input1;
                 BN_input2.BackgroundImage = global::AP_2511.Properties.Resources.input2;
@@ -902,7 +897,7 @@ namespace AP_2511
                         Ctrl_Btn_Image(0x03, Sampler_Feedback[2]);
                         // The volume byte has to lie within the ProgressBar range 0 to 40, or setting
                         // Value throws.
-                        Volume.Value = (int)Sampler_Feedback[3];
+                        Volume.Value = Sampler_Feedback[3];
                         volume_label.Text = Convert.ToString(Volume.Value);
                     }
                 }
