@@ -797,7 +797,7 @@ namespace AP_2511
             // data1 picks the group: 1 input (1 to 4), 2 mute (0 unmute, 1 mute), 3 channel mode
             // (0 left, 1 right, 2 stereo), 0 clears all. An unknown data2 leaves the whole group
             // unselected.
-            if (data1 == 1) //AP-2511 START
+            if (data1 == 1)
             {
                 BN_input1.BackgroundImage = global::AP_2511.Properties.Resources.input1;
                 BN_input2.BackgroundImage = global::AP_2511.Properties.Resources.input2;
