@@ -318,7 +318,7 @@ namespace AP_2511
                     m_Port.ClearReadBuf();
                     Write_Command[2] = data1;
                     Write_Command[3] = data2;
-                    m_Port.SendData(Write_Command, 0, 4);
+                    m_Port.SendData(Write_Command, 0, Write_Command.Length);
                     // The buttons are redrawn from the command itself, not from a device reply; the
                     // next status poll corrects them if the device disagrees.
                     Ctrl_Btn_Image(data1, data2);
@@ -617,8 +617,8 @@ namespace AP_2511
         {
             timer.Stop();
             bUpdateIcon = false;
-            // 40 is the ProgressBar maximum; going past it would throw.
-            if(Volume.Value < 40)
+            // Going past the ProgressBar maximum would throw.
+            if(Volume.Value < Volume.Maximum)
             {
                 Volume.Value = (Volume.Value + 1);
                 volume_label.Text = Convert.ToString(Volume.Value);
@@ -662,7 +662,7 @@ namespace AP_2511
             // below (input 1, unmute, stereo, volume 5).
             byte[] Write_Command = new byte[3] { 0xAA, 0xBB, 0x07 };
             m_Port.OpenPort(115200);
-            m_Port.SendData(Write_Command, 0, 3);
+            m_Port.SendData(Write_Command, 0, Write_Command.Length);
             Ctrl_Btn_Image(0x01, 0x01);
             Ctrl_Btn_Image(0x02, 0x00);
             Ctrl_Btn_Image(0x03, 0x02);
@@ -692,7 +692,7 @@ namespace AP_2511
                 m_Port.SendData(Get_Command, 0, Get_Command.Length);
                 Thread.Sleep(500);
 
-                m_Port.ReadData(Get_Feedback, 0, 3);
+                m_Port.ReadData(Get_Feedback, 0, Get_Feedback.Length);
                 // A zero in any of the three bytes, including bytes left unset when fewer than
                 // three arrive, counts as no device.
                 if (Get_Feedback[0] == 0 || Get_Feedback[1] == 0 || Get_Feedback[2] == 0)
