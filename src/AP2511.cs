@@ -324,20 +324,18 @@ namespace AP_2511
                     Ctrl_Btn_Image(data1, data2);
 
                     System.Threading.Thread.Sleep(20);
-                    Isbusy = false;
                     bUpdateIcon = true;
                     return true;
                 }
                 else
                 {
-                    Isbusy = false;
                     bUpdateIcon = true;
                     return false;
                 }
             }
             finally
             {
-                // A write that throws, such as on a pulled cable, still frees the port.
+                // Frees the port on every path, also when a write throws on a pulled cable.
                 Isbusy = false;
             }
         }
@@ -886,7 +884,6 @@ namespace AP_2511
                         timer.Enabled = true;
                         timer.Start();
                         bUpdateIcon = true;
-                        Isbusy = false;
                         return;
                     } 
                     if (bUpdateIcon == true)
